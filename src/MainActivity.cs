@@ -9,6 +9,7 @@ using Android.Telephony;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
+using Mono.Data.Sqlite;
 using easybetdemos.Resources.layout;
 using easybetdemos.iddaa1;
 
@@ -305,8 +306,24 @@ namespace easybetdemos
         {
             kayitekle(ms1_txt.Text);
         }
+        //TAHMINI TELEFONDAKI maclarim VERITABANINA KAYDETME
         public void kayitekle(string tahmins)
         {
+            tabloekle = "CREATE TABLE IF NOT EXISTS maclarim (kod INTEGER, takimlar TEXT, tarih TEXT, tahmin TEXT)";
+            macekle = "INSERT INTO maclarim (kod, takimlar, tarih, tahmin) VALUES (@kod, @takimlar, @tarih, @tahmin)";
+            string yol = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), DatabaseName);
+            using (SqliteConnection baglanti = new SqliteConnection("Data Source=" + yol))
+            {
+                baglanti.Open();
+                new SqliteCommand(tabloekle, baglanti).ExecuteNonQuery();
+                SqliteCommand komut = new SqliteCommand(macekle, baglanti);
+                komut.Parameters.AddWithValue("@kod", kods);
+                komut.Parameters.AddWithValue("@takimlar", takimlars);
+                komut.Parameters.AddWithValue("@tarih", tarihs);
+                komut.Parameters.AddWithValue("@tahmin", tahmins);
+                komut.ExecuteNonQuery();
+            }
+            Toast.MakeText(this, "Tahmininiz kaydedildi. Your prediction is saved", ToastLength.Short).Show();
         }
         public void jetonsor()
         {
