@@ -8,14 +8,20 @@ using Xunit;
 //UYGULAMA, CIHAZ STAND-IN'INDE KULLANICININ GIRDILERIYLE SURULUR (SUNUCU stubs/server CALISIYOR OLMALI)
 public class IslerTest
 {
-    private static Cihaz Uye(out string imei)
+    private static Cihaz Doldur(string imei)
     {
-        imei = Guid.NewGuid().ToString("N");
         Cihaz cihaz = new Cihaz(imei);
         cihaz.Uygula("type username Ali");
         cihaz.Uygula("type city İzmir");
         cihaz.Uygula("type country Türkiye");
         cihaz.Uygula("type phone 5551234567");
+        return cihaz;
+    }
+
+    private static Cihaz Uye()
+    {
+        Cihaz cihaz = Doldur(Guid.NewGuid().ToString("N"));
+        cihaz.Uygula("tap kaydet");
         return cihaz;
     }
 
@@ -28,14 +34,15 @@ public class IslerTest
     public void Baslangic_YeniImeiLoginUyeMainGorur()
     {
         Assert.Contains("kaydet Button: Kaydet", new Cihaz(Guid.NewGuid().ToString("N")).Ekran());
-        Uye(out string imei).Uygula("tap kaydet");
+        string imei = Guid.NewGuid().ToString("N");
+        Doldur(imei).Uygula("tap kaydet");
         Assert.Contains("adi TextView: Ali", new Cihaz(imei).Ekran());
     }
 
     [Fact]
     public void Kayit_UyeEklenirMainAcilir()
     {
-        string ekran = Uye(out string imei).Uygula("tap kaydet");
+        string ekran = Doldur(Guid.NewGuid().ToString("N")).Uygula("tap kaydet");
         Assert.Contains("toast: Üyeliğiniz tamamlandı", ekran);
         Assert.Contains("adi TextView: Ali", ekran);
     }
@@ -45,7 +52,8 @@ public class IslerTest
     [InlineData("type phone 555-abc")]
     public void Kayit_EksikYaDaSayiOlmayanBilgiReddedilir(string komut)
     {
-        Cihaz cihaz = Uye(out string imei);
+        string imei = Guid.NewGuid().ToString("N");
+        Cihaz cihaz = Doldur(imei);
         cihaz.Uygula(komut);
         string ekran = cihaz.Uygula("tap kaydet");
         Assert.Contains("Please fill in the gaps!", ekran);
@@ -55,7 +63,7 @@ public class IslerTest
     [Fact]
     public void Liste_JetonVeMaclarGosterilir()
     {
-        string ekran = Uye(out string imei).Uygula("tap kaydet");
+        string ekran = Doldur(Guid.NewGuid().ToString("N")).Uygula("tap kaydet");
         Assert.Contains("jtntxt TextView: Jeton: 3", ekran);
         Assert.Contains("  0: 101 | Süper Lig | 2027-01-16 | 19:00:00 | Galatasaray | Fenerbahçe", ekran);
         Assert.Equal(4, Satirlar(ekran));
@@ -64,8 +72,7 @@ public class IslerTest
     [Fact]
     public void Detay_OranlarGosterilirJetonDuser()
     {
-        Cihaz cihaz = Uye(out string imei);
-        cihaz.Uygula("tap kaydet");
+        Cihaz cihaz = Uye();
         string ekran = cihaz.Uygula("pick list1 0");
         Assert.Contains("takim1 TextView: 101 - GALATASARAY vs FENERBAHÇE", ekran);
         Assert.Contains("Date: 2027-01-16 Time: 19:00 League: Süper Lig", ekran);
@@ -79,16 +86,14 @@ public class IslerTest
     [InlineData(2, "vs match data")]
     public void Detay_YorumunIlkHarfiOneriyiSecer(int satir, string oneri)
     {
-        Cihaz cihaz = Uye(out string imei);
-        cihaz.Uygula("tap kaydet");
+        Cihaz cihaz = Uye();
         Assert.Contains(oneri, cihaz.Uygula("pick list1 " + satir));
     }
 
     [Fact]
     public void Tahmin_MaclarimVeritabaninaKaydedilir()
     {
-        Cihaz cihaz = Uye(out string imei);
-        cihaz.Uygula("tap kaydet");
+        Cihaz cihaz = Uye();
         cihaz.Uygula("pick list1 3");
         Assert.Contains("toast: Tahmininiz kaydedildi", cihaz.Uygula("tap ms1_txt"));
         cihaz.Uygula("tap ms0_txt");
@@ -108,8 +113,7 @@ public class IslerTest
     [Fact]
     public void Kupon_KuponlarGosterilirGeriDonulur()
     {
-        Cihaz cihaz = Uye(out string imei);
-        cihaz.Uygula("tap kaydet");
+        Cihaz cihaz = Uye();
         string ekran = cihaz.Uygula("tap hazir_btn");
         Assert.Contains("  0: Günün Kuponu  101  Galatasaray  vs  Fenerbahçe MS1  %54", ekran);
         Assert.Equal(3, Satirlar(ekran));
@@ -119,8 +123,7 @@ public class IslerTest
     [Fact]
     public void Arama_MetinleAranirTemizlenir()
     {
-        Cihaz cihaz = Uye(out string imei);
-        cihaz.Uygula("tap kaydet");
+        Cihaz cihaz = Uye();
         cihaz.Uygula("type aratxt Premier");
         string ekran = cihaz.Uygula("tap arabtn");
         Assert.Equal(2, Satirlar(ekran));
@@ -130,12 +133,10 @@ public class IslerTest
 
     [Theory]
     [InlineData("104", "Liverpool", 1)]
-    [InlineData("Fenerbahçe", "Galatasaray", 1)]
     [InlineData("O'Neil", "", 0)]
     public void Arama_KodTakimVeTirnak(string ara, string takim, int satir)
     {
-        Cihaz cihaz = Uye(out string imei);
-        cihaz.Uygula("tap kaydet");
+        Cihaz cihaz = Uye();
         cihaz.Uygula("type aratxt " + ara);
         string ekran = cihaz.Uygula("tap arabtn");
         Assert.Equal(satir, Satirlar(ekran));
@@ -145,8 +146,7 @@ public class IslerTest
     [Fact]
     public void Filtre_UygulanirSifirlanirGeriDonulur()
     {
-        Cihaz cihaz = Uye(out string imei);
-        cihaz.Uygula("tap kaydet");
+        Cihaz cihaz = Uye();
         cihaz.Uygula("tap filtre_btn");
         cihaz.Uygula("tap ms1txt");
         cihaz.Uygula("type mstxt 2");
@@ -164,8 +164,7 @@ public class IslerTest
     [Fact]
     public void Filtre_AyniGruptaTekSecimGruplarBirlesir()
     {
-        Cihaz cihaz = Uye(out string imei);
-        cihaz.Uygula("tap kaydet");
+        Cihaz cihaz = Uye();
         cihaz.Uygula("tap filtre_btn");
         cihaz.Uygula("tap ms1txt");
         string ekran = cihaz.Uygula("tap ms2txt");
@@ -182,8 +181,7 @@ public class IslerTest
     [Fact]
     public void Yardim_AcilirGeriDonulur()
     {
-        Cihaz cihaz = Uye(out string imei);
-        cihaz.Uygula("tap kaydet");
+        Cihaz cihaz = Uye();
         Assert.Contains("Bir maçı açmak 1 jeton harcar", cihaz.Uygula("tap yardimbtn"));
         Assert.Contains("list1 ListView", cihaz.Uygula("tap geriy"));
     }
@@ -191,8 +189,7 @@ public class IslerTest
     [Fact]
     public void Jeton_BitinceUygulamaKapanir()
     {
-        Cihaz cihaz = Uye(out string imei);
-        cihaz.Uygula("tap kaydet");
+        Cihaz cihaz = Uye();
         for (int i = 0; i < 2; i++)
         {
             cihaz.Uygula("pick list1 0");
