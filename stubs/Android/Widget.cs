@@ -104,8 +104,7 @@ namespace Android.Widget
 
     public enum ToastLength
     {
-        Short,
-        Long
+        Short
     }
 
     public class Toast
