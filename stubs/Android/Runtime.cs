@@ -14,7 +14,7 @@ using Android.Widget;
 namespace Android.Runtime
 {
     //ANA IS PARCACIGI: Post KUYRUGA ALIR, BEKLEYEN ISLER SAYILIR
-    public class AnaIs : SynchronizationContext
+    internal class AnaIs : SynchronizationContext
     {
         private Queue<Action> kuyruk = new Queue<Action>();
         private int bekleyen;
