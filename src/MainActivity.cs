@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -144,6 +145,7 @@ namespace easybetdemos
 
         public void goster()
         {
+            ws.uyesorCompleted -= Ws_uyesorCompleted;
             ws.uyesorCompleted += Ws_uyesorCompleted;
             ws.uyesorAsync(imei);
         }
@@ -157,6 +159,7 @@ namespace easybetdemos
                 SetContentView(Resource.Layout.Main);
                 ads = FindViewById<TextView>(Resource.Id.adi);
                 ads.Text = adi;
+                ws.tumunugonderCompleted -= Ws_tumunugonderCompleted;
                 ws.tumunugonderCompleted += Ws_tumunugonderCompleted;
                 ws.tumunugonderAsync(sorgu);
             }
@@ -192,6 +195,7 @@ namespace easybetdemos
             }
             else
             {
+                ws.uyeekleCompleted -= Ws_uyeekleCompleted;
                 ws.uyeekleCompleted += Ws_uyeekleCompleted;
                 ws.uyeekleAsync(imei, ad, sehir, ülke, tel);
             }
@@ -203,6 +207,11 @@ namespace easybetdemos
         //UYE OLMAK İÇİN KAYIT SORGUSU
         private void Ws_uyeekleCompleted(object sender, iddaa1.uyeekleCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Toast.MakeText(this, "Üyeliğiniz tamamlanamadı. Your account could not be activated", ToastLength.Short).Show();
+                return;
+            }
             Toast.MakeText(this, "Üyeliğiniz tamamlandı. Your account activate successfully", ToastLength.Short).Show();
             goster();
 
@@ -703,16 +712,17 @@ namespace easybetdemos
         //FİLTRELEME ÖZELLİĞİ
         public void filtrele()
         {
+            double sayi;
             sorgu = "";
-            if (mstxt.Text == "")
+            if (!double.TryParse(mstxt.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out sayi))
                 mstxt.Text = "0";
-            if (itxt.Text == "")
+            if (!double.TryParse(itxt.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out sayi))
                 itxt.Text = "0";
-            if (autxt.Text == "")
+            if (!double.TryParse(autxt.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out sayi))
                 autxt.Text = "0";
-            if (vytxt.Text == "")
+            if (!double.TryParse(vytxt.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out sayi))
                 vytxt.Text = "0";
-            if (imstxt.Text == "")
+            if (!double.TryParse(imstxt.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out sayi))
                 imstxt.Text = "0";
 
             if (ms1.Checked)
@@ -769,6 +779,7 @@ namespace easybetdemos
             itxt.Text = "";
             autxt.Text = "";
             vytxt.Text = "";
+            imstxt.Text = "";
             imc();
             isc();
             auc();

@@ -158,6 +158,10 @@ public class IslerTest
         Assert.DoesNotContain("[x]", cihaz.Uygula("tap filtres"));
         Assert.Equal(4, Satirlar(cihaz.Uygula("tap filtreu")));
         cihaz.Uygula("tap filtre_btn");
+        cihaz.Uygula("tap ms1txt");
+        cihaz.Uygula("type mstxt 1,5");
+        Assert.Equal(4, Satirlar(cihaz.Uygula("tap filtreu")));
+        cihaz.Uygula("tap filtre_btn");
         Assert.Contains("list1 ListView", cihaz.Uygula("tap gerif"));
     }
 
