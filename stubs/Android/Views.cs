@@ -17,7 +17,7 @@ namespace Android.Views
         internal string ad = "-";
         public event EventHandler Click;
 
-        public int Id { get; set; } = -1;
+        internal int Id = -1;
 
         public object WindowToken
         {
