@@ -50,7 +50,7 @@ namespace Android.Runtime
         {
             while (true)
             {
-                Action is1;
+                Action siradaki;
                 lock (kuyruk)
                 {
                     while (kuyruk.Count == 0)
@@ -61,9 +61,9 @@ namespace Android.Runtime
                         }
                         Monitor.Wait(kuyruk);
                     }
-                    is1 = kuyruk.Dequeue();
+                    siradaki = kuyruk.Dequeue();
                 }
-                is1();
+                siradaki();
             }
         }
     }
