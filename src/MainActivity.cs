@@ -38,7 +38,7 @@ namespace easybetdemos
         private DataSet dt1;
         private ListView list1;
         private ListView list2;
-        private ArrayAdapter atap2;
+        private ArrayAdapter adapter2;
         private TextView geriy;
         private TextView yardim;
         private TextView arabtn;
@@ -127,13 +127,13 @@ namespace easybetdemos
             gerih.Click += Gerih_Click;
             list2 = FindViewById<ListView>(Resource.Id.list2);
             dt1 = ws.kupon();
-            string[] SortedStrings = new string[dt1.Tables[0].Rows.Count];
+            string[] satirlar = new string[dt1.Tables[0].Rows.Count];
             for (int i = 0; i < dt1.Tables[0].Rows.Count; i++)
             {
-                SortedStrings[i] = dt1.Tables[0].Rows[i]["kuponadi"] + "  " + dt1.Tables[0].Rows[i]["kod"].ToString() + "  " + dt1.Tables[0].Rows[i]["takim1"] + "  vs  " + dt1.Tables[0].Rows[i]["takim2"] + " " + dt1.Tables[0].Rows[i]["tahmin"] + "  %" + dt1.Tables[0].Rows[i]["yuzde"];
+                satirlar[i] = dt1.Tables[0].Rows[i]["kuponadi"] + "  " + dt1.Tables[0].Rows[i]["kod"].ToString() + "  " + dt1.Tables[0].Rows[i]["takim1"] + "  vs  " + dt1.Tables[0].Rows[i]["takim2"] + " " + dt1.Tables[0].Rows[i]["tahmin"] + "  %" + dt1.Tables[0].Rows[i]["yuzde"];
             }
-            atap2 = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleListItem1, SortedStrings);
-            list2.Adapter = atap2;
+            adapter2 = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleListItem1, satirlar);
+            list2.Adapter = adapter2;
         }
 
         //KUPON GERI
@@ -407,7 +407,7 @@ namespace easybetdemos
             List<macliste> items = new List<macliste>();
             for (int i = 0; i < dt.Tables[0].Rows.Count; i++)
             {
-                macliste jh = new macliste()
+                items.Add(new macliste()
                 {
                     id = i,
                     kod = dt.Tables[0].Rows[i]["kod"].ToString(),
@@ -416,12 +416,9 @@ namespace easybetdemos
                     saat = dt.Tables[0].Rows[i]["tarih"].ToString().Substring(11, 8),
                     takim1 = dt.Tables[0].Rows[i]["takim1"].ToString(),
                     takim2 = dt.Tables[0].Rows[i]["takim2"].ToString()
-                };
-                items.Add(jh);
+                });
             }
-            CustomAdapter adapter = new CustomAdapter(
-                   this, items);
-            list1.Adapter = adapter;
+            list1.Adapter = new CustomAdapter(this, items);
             list1.ItemClick -= List1_ItemClick;
             list1.ItemClick += List1_ItemClick;
         }
